@@ -156,8 +156,10 @@ namespace ReporteAsignacionesServicioSocial
                         dataGridViewAsignaciones.Rows[k].Cells[17].Value = resultados.Rows[i]["DescripcionPrograma"].ToString();
                         dataGridViewAsignaciones.Rows[k].Cells[18].Value = resultados.Rows[i]["AsesorExterno"].ToString();
                         dataGridViewAsignaciones.Rows[k].Cells[19].Value = resultados.Rows[i]["Calle"].ToString();
-                        dataGridViewAsignaciones.Rows[k].Cells[20].Value = resultados.Rows[i]["Colonia"].ToString();
-                        dataGridViewAsignaciones.Rows[k].Cells[21].Value = resultados.Rows[i]["Telefono"].ToString();
+                        // Fill names the department's Colonia and Telefono Colonia1 and Telefono1,
+                        // since the student's colonia and telefono come first.
+                        dataGridViewAsignaciones.Rows[k].Cells[20].Value = resultados.Rows[i]["Colonia1"].ToString();
+                        dataGridViewAsignaciones.Rows[k].Cells[21].Value = resultados.Rows[i]["Telefono1"].ToString();
                         dataGridViewAsignaciones.Rows[k].Cells[22].Value = resultados.Rows[i]["Fax_Telefono"].ToString();
                         dataGridViewAsignaciones.Rows[k].Cells[23].Value = resultados.Rows[i]["CorreoElectronico"].ToString();
 

@@ -25,7 +25,7 @@ namespace ReporteAsignacionesServicioSocial
         public FormReporteEnPantalla_Solicitudes(string cadena_conexion)
         {
             // The same connection string serves the direct query and, once set in
-            // cambiaCadenasDeCoexion, the cycles adapter.
+            // cambiaCadenasDeCoexion, the cycles and carreras adapters.
             CADENA_CONEXION = cadena_conexion;
             InitializeComponent();
         }
@@ -38,8 +38,8 @@ namespace ReporteAsignacionesServicioSocial
 
         private void FormReporteEnPantalla_Solicitudes_Load(object sender, EventArgs e)
         {
-            // The connection string must be set before inicializaListas calls GetData on this
-            // adapter.
+            // The connection string must be set before inicializaListas calls GetData on these
+            // adapters.
             cambiaCadenasDeCoexion();
             inicializaListas();
             inicializaOrdenes();
@@ -54,6 +54,7 @@ namespace ReporteAsignacionesServicioSocial
         {
             //SE PASA LA CADENA DE CONEXION DE GESTION ESCOLAR COMO PARAMETRO DEL CONSTRUCTOR
             ciclos_SSTableAdapter.Connection.ConnectionString = CADENA_CONEXION;
+            carrerasTableAdapter.Connection.ConnectionString = CADENA_CONEXION;
         }
 
 
