@@ -12,7 +12,7 @@ datos=${ESCOLAR_PG_DATOS:-$aqui/.pgdata}
 pg_bin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -n 1)
 
 # PostgreSQL no corre como root; si el usuario postgres no llega a esta carpeta, el cluster va a /tmp
-como_postgres() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
+como_postgres() { if [ "$(id -u)" = 0 ]; then (cd / && runuser -u postgres -- "$@"); else "$@"; fi; }
 if [ -z "${ESCOLAR_PG_DATOS:-}" ] && ! como_postgres test -x "$aqui"; then
     datos=/tmp/escolar-pgdata-$(echo "$aqui" | md5sum | cut -c1-8)
 fi

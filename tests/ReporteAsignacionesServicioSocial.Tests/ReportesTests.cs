@@ -106,17 +106,18 @@ namespace ReporteAsignacionesServicioSocial.Tests
 
                 // El aviso es modal: un timer lo cierra desde su propio ciclo de mensajes
                 string aviso = null;
-                Timer cierra = new Timer { Interval = 100 };
-                cierra.Tick += (s, e) =>
+                using (Timer cierra = new Timer { Interval = 100 })
                 {
-                    Form abierta = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "ATENCIÓN");
-                    if (abierta == null) return;
-                    aviso = abierta.Text;
-                    abierta.Close();
-                };
-                cierra.Start();
-                Assert.Empty(Lista(forma, 0));
-                cierra.Stop();
+                    cierra.Tick += (s, e) =>
+                    {
+                        Form abierta = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "ATENCIÓN");
+                        if (abierta == null) return;
+                        aviso = abierta.Text;
+                        abierta.Close();
+                    };
+                    cierra.Start();
+                    Assert.Empty(Lista(forma, 0));
+                }
                 Assert.Equal("ATENCIÓN", aviso);
             }
         }
