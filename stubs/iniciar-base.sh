@@ -32,16 +32,17 @@ if [ -z "$(psql_pg -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = '
     psql_pg -d escolar -c "CREATE SCHEMA dbo" -f "$raiz/db/escolar.sql" >&2
 fi
 
-if ! (exec 3<>"/dev/tcp/127.0.0.1/$puerto") 2>/dev/null; then
+escucha() { (exec 3<>"/dev/tcp/127.0.0.1/$puerto") 2>/dev/null; }
+if ! escucha; then
     dotnet build "$aqui/SustitutoSqlServer" -c Release -o "$aqui/SustitutoSqlServer/salida" >&2
     nohup dotnet "$aqui/SustitutoSqlServer/salida/SustitutoSqlServer.dll" "$puerto" \
         "Host=127.0.0.1;Port=$pg_puerto;Database=escolar;Username=postgres" \
         >"$aqui/SustitutoSqlServer/salida/sustituto.log" 2>&1 </dev/null &
     for _ in $(seq 120); do
-        (exec 3<>"/dev/tcp/127.0.0.1/$puerto") 2>/dev/null && break
+        escucha && break
         sleep 0.5
     done
-    (exec 3<>"/dev/tcp/127.0.0.1/$puerto") 2>/dev/null || { cat "$aqui/SustitutoSqlServer/salida/sustituto.log" >&2; exit 1; }
+    escucha || { cat "$aqui/SustitutoSqlServer/salida/sustituto.log" >&2; exit 1; }
 fi
 
 echo "Data Source=127.0.0.1,$puerto;Initial Catalog=escolar;User ID=sa;Password=sa"

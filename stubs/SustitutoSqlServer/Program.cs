@@ -281,15 +281,14 @@ static class Program
         using NpgsqlCommand comando = new NpgsqlCommand(TOP_100_PERCENT.Replace(sql, ""), pg);
         foreach (var p in parametros) comando.Parameters.AddWithValue(p.Key.TrimStart('@'), p.Value ?? DBNull.Value);
 
-        // Cada resultado se escribe aparte para marcar DONE_MORE en todos menos el último
-        List<byte[]> resultados = new List<byte[]>();
+        // La respuesta se arma aparte: si PostgreSQL falla a medias, sólo se manda el error
+        MemoryStream respuesta = new MemoryStream();
+        BinaryWriter rw = new BinaryWriter(respuesta, Encoding.Unicode);
         using (NpgsqlDataReader lector = comando.ExecuteReader())
         {
             do
             {
                 if (lector.FieldCount == 0) continue;
-                MemoryStream resultado = new MemoryStream();
-                BinaryWriter rw = new BinaryWriter(resultado, Encoding.Unicode);
                 EscribeColumnas(rw, lector);
                 long renglones = 0;
                 while (lector.Read())
@@ -297,15 +296,11 @@ static class Program
                     EscribeRenglon(rw, lector);
                     renglones++;
                 }
-                rw.Write((byte)0xFD);
-                rw.Write((ushort)(0x0010 | 0x0001));
-                rw.Write((ushort)0xC1);
-                rw.Write(renglones);
-                resultados.Add(resultado.ToArray());
+                EscribeDone(rw, 0x0010 | 0x0001, renglones);
             } while (lector.NextResult());
-            foreach (byte[] resultado in resultados) w.Write(resultado);
-            EscribeDone(w, lector.RecordsAffected >= 0 ? 0x0010 : 0, Math.Max(lector.RecordsAffected, 0));
+            EscribeDone(rw, lector.RecordsAffected >= 0 ? 0x0010 : 0, Math.Max(lector.RecordsAffected, 0));
         }
+        w.Write(respuesta.ToArray());
     }
 
     static void EscribeColumnas(BinaryWriter w, NpgsqlDataReader lector)
