@@ -50,13 +50,15 @@ namespace ReporteAsignacionesServicioSocial
             }
 
             // Selecting the first term fires SelectedIndexChanged, which fills textBoxCiclos; with
-            // no terms the text box stays empty and a later load fails when the year is parsed.
+            // no terms the text box stays empty and a later load only shows the notice.
             if (comboBoxCiclos.Items.Count > 0) comboBoxCiclos.SelectedIndex = 0;
         }
 
         private void cargaAsignados()
         {
             // SE RECOLECTAN LATOS GENERALES Y SE EJECUTA LA BÚSQUEDA
+            // Without terms the text box is empty and there is nothing to list.
+            if (textBoxCiclos.Text == "") { MessageBox.Show("No hay ninguna plaza asignada aún.", "ATENCIÓN", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); return; }
             PERIODO = (textBoxCiclos.Text.Contains("AGO-DIC")) ? "S1" : "S2";
             // The year is the token after the first space of the combo text, so the text must stay
             // "AGO-DIC yyyy" or "ENE-JUN yyyy"; any other shape makes Split or Convert.ToInt32
@@ -115,7 +117,9 @@ namespace ReporteAsignacionesServicioSocial
             SqlDataAdapter adaptador = new SqlDataAdapter(sSQL, conexionBD);
             adaptador.SelectCommand.Parameters.AddWithValue("@clave_ciclo_escolar", CLAVE_CICLO_ESCOLAR);
             adaptador.SelectCommand.Parameters.AddWithValue("@periodo", PERIODO);
-            adaptador.Fill(resultados);
+            using (conexionBD)
+            using (adaptador)
+                adaptador.Fill(resultados);
 
             // An empty result leaves the grid cleared and shows only the notice.
             if (resultados.Rows.Count == 0) MessageBox.Show("No hay ninguna plaza asignada aún.", "ATENCIÓN", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -379,7 +383,15 @@ namespace ReporteAsignacionesServicioSocial
             // The timer is stopped first so the 50 ms tick runs the load only once even if the
             // query takes longer.
             timerCARGA.Stop();
-            cargaAsignados();
+            try
+            {
+                cargaAsignados();
+            }
+            catch (SqlException ex)
+            {
+                // If the database does not answer, the error is shown and the buttons come back.
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             pictureBoxESPERA.Visible = false;
             // The Excel button appears only after a load has been made, even when no rows were
             // found.

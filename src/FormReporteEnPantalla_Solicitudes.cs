@@ -335,7 +335,15 @@ namespace ReporteAsignacionesServicioSocial
             // Stopped first so the load runs only once per click.
             timerCARGA.Stop();
             //METODO QUE LLENA LA TABLA
-            cargaSolicitudes();
+            try
+            {
+                cargaSolicitudes();
+            }
+            catch (SqlException ex)
+            {
+                //SI LA BASE NO CONTESTA SE AVISA Y LA FORMA SIGUE USABLE
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             //Termina el metodo y regresan los botones
             pictureBoxESPERA.Visible = false;
@@ -350,8 +358,9 @@ namespace ReporteAsignacionesServicioSocial
             PERIODO = textBoxCiclos.Text.Contains("AGO-DIC") ? "S1" : "S2"; //clave del periodo: S1 o S2
 
             string parteCiclo = textBoxCiclos.Text;
-            // Expects the label to be "<months> <year>" with one space. A label without a numeric
-            // second word throws here.
+            // Without cycles the text box is empty and there is nothing to list.
+            if (parteCiclo == "") { MessageBox.Show("No hay ninguna plaza asignada aún.", "ATENCIÓN", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); return; }
+            // Expects the label to be "<months> <year>" with one space.
             int ciclo = Convert.ToInt32(parteCiclo.Split(' ')[1].Trim());
             // Rebuilds the school-cycle key from the period label, the reverse of the label built
             // in inicializaListas. For example, "AGO-DIC 2023" gives S1 and 2023, so the key is
@@ -399,7 +408,9 @@ namespace ReporteAsignacionesServicioSocial
             adapter.SelectCommand.Parameters.AddWithValue("@clave_ciclo_escolar", CLAVE_CICLO_ESCOLAR);
             adapter.SelectCommand.Parameters.AddWithValue("@periodo", PERIODO);
             adapter.SelectCommand.Parameters.AddWithValue("@clave_carrera", clave_carrera);
-            adapter.Fill(dt);
+            using (sqlCon)
+            using (adapter)
+                adapter.Fill(dt);
             // This message also appears when the filters match only unassigned requests or no
             // requests at all.
             if (dt.Rows.Count == 0) MessageBox.Show("No hay ninguna plaza asignada aún.", "ATENCIÓN", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
@@ -80,6 +81,25 @@ namespace ReporteAsignacionesServicioSocial.Tests
         {
             ComboBox c = Control<ComboBox>(forma, combo);
             c.SelectedIndex = c.Items.IndexOf(texto);
+        }
+
+        /// <summary>Corre la acción y cierra desde su propio ciclo de mensajes el aviso modal con ese título; regresa si apareció.</summary>
+        public static bool CierraAviso(string titulo, Action accion)
+        {
+            bool visto = false;
+            using (Timer cierra = new Timer { Interval = 100 })
+            {
+                cierra.Tick += (s, e) =>
+                {
+                    Form abierta = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == titulo);
+                    if (abierta == null) return;
+                    visto = true;
+                    abierta.Close();
+                };
+                cierra.Start();
+                accion();
+            }
+            return visto;
         }
 
         /// <summary>"Ver Listado" hasta que el timer carga; regresa la columna pedida del grid.</summary>

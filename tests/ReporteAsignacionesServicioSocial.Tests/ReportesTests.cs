@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -103,22 +104,27 @@ namespace ReporteAsignacionesServicioSocial.Tests
                 Elige(forma, "comboBoxCiclos", "AGO-DIC 2023");
                 Lista(forma, 0);
                 Elige(forma, "comboBoxCiclos", "AGO-DIC 2024");
+                Assert.True(CierraAviso("ATENCIÓN", () => Assert.Empty(Lista(forma, 0))));
+            }
+        }
 
-                // El aviso es modal: un timer lo cierra desde su propio ciclo de mensajes
-                string aviso = null;
-                using (Timer cierra = new Timer { Interval = 100 })
-                {
-                    cierra.Tick += (s, e) =>
-                    {
-                        Form abierta = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "ATENCIÓN");
-                        if (abierta == null) return;
-                        aviso = abierta.Text;
-                        abierta.Close();
-                    };
-                    cierra.Start();
-                    Assert.Empty(Lista(forma, 0));
-                }
-                Assert.Equal("ATENCIÓN", aviso);
+        [Theory]
+        [InlineData(typeof(FormReporteEnPantalla))]
+        [InlineData(typeof(FormReporteEnPantalla_Solicitudes))]
+        public void ConsultaFallidaAvisaYRegresaLosBotones(Type tipo)
+        {
+            using (Form forma = Abre(tipo))
+            {
+                Elige(forma, "comboBoxCiclos", "AGO-DIC 2023");
+                // La base deja de contestar: en el puerto 1 no escucha nadie
+                tipo.GetField("CADENA_CONEXION", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(forma, "Data Source=127.0.0.1,1;Initial Catalog=escolar;User ID=sa;Password=sa;Connect Timeout=3");
+                Control<Button>(forma, "buttonVerListado").PerformClick();
+                Assert.True(CierraAviso("ERROR", () => Invoca(forma, "timerCARGA_Tick")));
+
+                Assert.False(Control<PictureBox>(forma, "pictureBoxESPERA").Visible);
+                Assert.True(Control<Button>(forma, "buttonVerListado").Visible);
+                Assert.True(Control<Button>(forma, "buttonMandarReporteAExcel").Visible);
             }
         }
 
