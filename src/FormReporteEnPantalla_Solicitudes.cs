@@ -231,7 +231,7 @@ namespace ReporteAsignacionesServicioSocial
             {
                 // Each name is wrapped in "~" so that Contains matches whole criterion names only,
                 // not one name inside another.
-                Filtro += "~" + obtenTextOrden(i).Text.ToString() + "~";
+                Filtro += "~" + obtenTextOrden(i).Text + "~";
             }
             ComboBox comboOrden;
             TextBox textBoxOrden;
