@@ -21,12 +21,12 @@ namespace ReporteAsignacionesServicioSocial
         {
             // Order matters: the connection is set before the terms are read, and the order slots
             // are built after that.
-            cambiaCadenasDeCoexion();
+            cambiaCadenasDeConexion();
             inicializaCiclos();
             inicializaOrdenes();
         }
 
-        private void cambiaCadenasDeCoexion()
+        private void cambiaCadenasDeConexion()
         {
             // The adapter's designer connection is replaced before any GetData call, so it must
             // run ahead of inicializaCiclos.

@@ -25,7 +25,7 @@ namespace ReporteAsignacionesServicioSocial
         public FormReporteEnPantalla_Solicitudes(string cadena_conexion)
         {
             // The same connection string serves the direct query and, once set in
-            // cambiaCadenasDeCoexion, the cycles and carreras adapters.
+            // cambiaCadenasDeConexion, the cycles and carreras adapters.
             CADENA_CONEXION = cadena_conexion;
             InitializeComponent();
         }
@@ -40,7 +40,7 @@ namespace ReporteAsignacionesServicioSocial
         {
             // The connection string must be set before inicializaListas calls GetData on these
             // adapters.
-            cambiaCadenasDeCoexion();
+            cambiaCadenasDeConexion();
             inicializaListas();
             inicializaOrdenes();
         }
@@ -50,7 +50,7 @@ namespace ReporteAsignacionesServicioSocial
          * Cambia la cadena de conexión de la base de datos
          * (Proyectos: Gestión Escolar y Área Escolar)
          *******************************************************/
-        private void cambiaCadenasDeCoexion()
+        private void cambiaCadenasDeConexion()
         {
             //SE PASA LA CADENA DE CONEXION DE GESTION ESCOLAR COMO PARAMETRO DEL CONSTRUCTOR
             ciclos_SSTableAdapter.Connection.ConnectionString = CADENA_CONEXION;
